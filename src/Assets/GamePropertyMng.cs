@@ -142,6 +142,11 @@ public class GamePropertyMng: MonoBehaviour {
 
     private float                               fCYPosDiff            = -25f;
 
+    void Awake() {
+        gcPP                        = GetComponent<PPMng>();                //プレイヤー情報取得
+        setFoodSpec();                                                      //餌の仕様設定
+    }
+
     public void getNextLvExp() {
         switch (gcPP.iNowlv + 1) {
             case 2: iNeedExpNextLv  = 70;   break;
