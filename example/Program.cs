@@ -17,6 +17,6 @@ gcProp.getNextLvExp();
 gcProp.setCharaPosData();
 
 Console.WriteLine($"next level exp: {gcProp.iNeedExpNextLv}");
-for (int i = 0; i < 12; ++i) {
+for (int i = 0; i < gcProp.arrS_CPDT.Length; ++i) {
     Console.WriteLine($"chara {i + 1}: x {gcProp.arrS_CPDT[i].fXposMin}..{gcProp.arrS_CPDT[i].fXposMax}, y {gcProp.arrS_CPDT[i].fYposMin}..{gcProp.arrS_CPDT[i].fYposMax}");
 }

@@ -185,7 +185,7 @@ public class GamePropertyMng: MonoBehaviour {
 
 
     public void setCharaPosData() {
-        for (int i = 0; i < 12; ++i) {
+        for (int i = 0; i < arrS_CPDT.Length; ++i) {
             switch (i + 1) {
                 case 1: //たまご
                     arrS_CPDT[i].fXposMin           = -234.0f;                                          //x座標の最小値
